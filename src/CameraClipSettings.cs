@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CameraClipSettings : MonoBehaviour{
+	public float farClipPlane = 0;
+	
+	public virtual void Update (){
+	}
+	
+	public virtual void Main (){}
+}
