@@ -25,9 +25,9 @@ public class HealthGUI : MonoBehaviour {
 	
 		// The fade starts only while health lies strictly between numbah1 and numbah. The inner
 		// test repeats the upper bound.
-		if (numbah1 < ac.health && ac.health < numbah){
+		if (numbah1 < RunnerPlayerController.health && RunnerPlayerController.health < numbah){
 
-			if (ac.health < numbah) {
+			if (RunnerPlayerController.health < numbah) {
 
 				// time is reset and then incremented, so it is always 1 here and the test below
 				// always passes. A new coroutine starts on every frame inside the range.

@@ -127,7 +127,7 @@ public class HighScore : MonoBehaviour {
 		GUI.Button(new Rect(levelw * screenx, levelh * screeny, levelw1 * screenx, levelh1 * screeny),"",curLevel);
 		
 		// The level is read from live game state, not from saved preferences.
-		GUI.Button(new Rect(levelnrw * screenx, levelnrh * screeny, levelnrw1 * screenx, levelnrh1 * screeny),"" + ac.level,curLevelnr);
+		GUI.Button(new Rect(levelnrw * screenx, levelnrh * screeny, levelnrw1 * screenx, levelnrh1 * screeny),"" + RunnerPlayerController.level,curLevelnr);
 
 	}
 }

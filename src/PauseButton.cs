@@ -8,7 +8,7 @@ public class PauseButton : MonoBehaviour {
 	
 	void OnMouseDown() {
 		// Pause is blocked after game over or while already paused.
-		if (ac.gameOver == false && PauseMenu.paused == false) {
+		if (RunnerPlayerController.gameOver == false && PauseMenu.paused == false) {
 			if(gl.HitTest(Input.mousePosition)){
 				
 				// Stops the game by setting the time scale to 0; the overlay buttons set it back

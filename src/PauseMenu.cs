@@ -157,7 +157,7 @@ public class PauseMenu : MonoBehaviour {
 
 		
 		// Also counts while health is 1 or less, before the game-over flags are set.
-		if (ac.health <= 1 || ac.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true) {
+		if (RunnerPlayerController.health <= 1 || RunnerPlayerController.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true) {
 			timer ++;
 		}	
 	}
@@ -167,7 +167,7 @@ public class PauseMenu : MonoBehaviour {
 		// Keeps the screen awake during play.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
-		if (ac.gameOver == false) {
+		if (RunnerPlayerController.gameOver == false) {
 			// Unlike the pause button this does not set BackgroundPause.isPaused.
 			if (Input.GetKeyDown ("p") && !paused) {
 				Time.timeScale = 0;
@@ -181,7 +181,7 @@ public class PauseMenu : MonoBehaviour {
 		int w = Screen.width/2;
 		int h = Screen.height/2;
 		
-		if (ac.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true){
+		if (RunnerPlayerController.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true){
 			
 				// Waits more than 30 fixed steps after game over before showing the buttons; those
 				// steps run only while the time scale is above 0.
@@ -239,7 +239,7 @@ public class PauseMenu : MonoBehaviour {
 			
 			// Shows the in-game labels only while playing; they are hidden while paused or after
 			// game over.
-			if (ac.gameOver == false && paused == false) {
+			if (RunnerPlayerController.gameOver == false && paused == false) {
 				
 				
 				GUI.Button (new Rect (ingametrashw * w, ingametrashh * h, ingametrashw1 * w, ingametrashh1 * h), string.Empty, ingametrash);

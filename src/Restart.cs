@@ -110,7 +110,7 @@ public class Restart : MonoBehaviour {
 
 
 		// Hidden during play, and numerator resets so the next fade-in starts from 0.
-		if (BackgroundPause.isPaused == false && ac.gameOver == false) {
+		if (BackgroundPause.isPaused == false && RunnerPlayerController.gameOver == false) {
 			numerator = 0;
 			
 			float alpha = 0;
@@ -118,7 +118,7 @@ public class Restart : MonoBehaviour {
 			b.a = alpha;
 			Back.color = b;
 		}
-		if (BackgroundPause.isPaused == true || ac.gameOver == true) {
+		if (BackgroundPause.isPaused == true || RunnerPlayerController.gameOver == true) {
 			
 			// Without this check the fade-in would work against the fade-out.
 			if(fadeOut == false){
