@@ -42,9 +42,8 @@ public class ObstacleInstantiating_10 : MonoBehaviour
 	/// Other.
 	/// </param>
 	public virtual void  OnTriggerEnter(Collider other){
-		// The roll is 1 to 4 while only three positions exist. A roll of 4 matches no branch, so
-		// about one entry in four places nothing.
-		randomNumber = Random.Range (1, 5);
+		// The int overload excludes its upper bound, so the roll is 1 to 3, one per position.
+		randomNumber = Random.Range (1, 4);
 		
 		if(other.gameObject.tag == "Obstacle_10"){
 			

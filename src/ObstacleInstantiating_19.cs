@@ -29,9 +29,8 @@ public class ObstacleInstantiating_19 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other)
 	{
-		// Yields 1 to 4, but only 1 to 3 have a branch, so a roll of 4 places nothing (one in
-		// four).
-		randomNumber = Random.Range (1, 5);
+		// Yields 1 to 3, one per spot.
+		randomNumber = Random.Range (1, 4);
         if (other.gameObject.tag == "Obstacle_19") {
 			if (randomNumber == 1) {
 				// Picks from Wood indices 1 to Length-1, so element 0 is never placed.

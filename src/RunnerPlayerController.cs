@@ -242,11 +242,10 @@ public class RunnerPlayerController : MonoBehaviour {
 		else if(other.tag == "endturn")
 		{
 			this.moveObject = true;		
-			// This moves past the turn point. The index resets to 0 only once it passes
-			// turns.Length.
+			// This moves past the turn point. The index wraps to 0 once it reaches turns.Length.
 			this.gameObject.transform.rotation = this.turns[this.nextTurn].transform.rotation;
 			this.nextTurn++;
-			if(this.turns.Length < this.nextTurn)
+			if(this.nextTurn >= this.turns.Length)
 				this.nextTurn = 0;
 		}
 	}	

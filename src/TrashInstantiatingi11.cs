@@ -96,7 +96,7 @@ public class TrashInstantiatingi11 : MonoBehaviour
 
             eighthPositionc = seventhPositionc;
             eighthPositionc.x = eighthPositionc.x - 0.2f;
-            eighthPositionc.z = Random.Range(30.540f, 3.7f);
+            eighthPositionc.z = Random.Range(30.540f, 30.7f);
 
             ninthPositionc = eighthPositionc;
             ninthPositionc.x = ninthPositionc.x - 0.2f;

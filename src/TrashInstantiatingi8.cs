@@ -108,7 +108,6 @@ public class TrashInstantiatingi8 : MonoBehaviour
 			this.ninthPositionc.x = this.ninthPositionc.x - UnityEngine.Random.Range(0.05f, 0.1f);
 			this.ninthPositionc.z = this.ninthPositionc.z + 0.3f;
 			this.ninthPositionc.y = -0.08f;
-			Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPosition, Quaternion.identity);
 			// Each later piece follows 0.2 s after the one before. The piece at ninthPositionc
 			// appears 2.0 s after entry.
 			yield return new  WaitForSeconds(time);

@@ -29,6 +29,8 @@ public class YourLevelText : MonoBehaviour{
 					level++;
 					
 				}
+		// HighScore draws this shared value.
+		RunnerPlayerController.level = level;
 		
 		totalDistance.fontSize = Mathf.RoundToInt(1 * Screen.width/11f);	
 		if(BackButton.isBackPressed == true && timer >= timerBorder)
