@@ -14,7 +14,7 @@ public class Host {
 	readonly TextWriter output;
 	readonly List<(GameObject who, Collider other)> inside = new List<(GameObject, Collider)>();
 
-	public Host (TextWriter output) {
+	public Host (TextWriter output, int scene = 0) {
 		this.output = output;
 		Screen.SetResolution(480, 800, true);
 		Engine.SceneNames = Scenes.Names;
@@ -23,14 +23,18 @@ public class Host {
 			output.WriteLine("scene " + index + " " + Scenes.Names[index]);
 			Scenes.Build(index);
 		};
-		Engine.Start(0);
+		Engine.Start(scene);
 	}
 
 	public static void Main () {
 		Host host = new Host(Console.Out);
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null)
-			host.Execute(line);
+			try {
+				host.Execute(line);
+			} catch (Exception e) {
+				Console.WriteLine("cannot " + line + ": " + e.Message);
+			}
 	}
 
 	public void Execute (string line) {
@@ -111,7 +115,8 @@ public class Host {
 		output.WriteLine("scene " + Engine.loadedLevel + " " + Scenes.Names[Engine.loadedLevel]);
 		foreach (var c in GUI.drawn.Where(c => c.text != ""))
 			output.WriteLine("  gui \"" + c.text + "\" " + c.style + " " + c.rect);
-		output.WriteLine("  gui without text: " + string.Join(" ", GUI.drawn.Where(c => c.text == "").Select(c => c.style)));
+		if (GUI.drawn.Any(c => c.text == ""))
+			output.WriteLine("  gui without text: " + string.Join(" ", GUI.drawn.Where(c => c.text == "").Select(c => c.style)));
 		foreach (GameObject o in Engine.Objects) {
 			GUIText text = o.GetComponent<GUIText>();
 			GUITexture texture = o.GetComponent<GUITexture>();
