@@ -140,8 +140,6 @@ namespace UnityEngine
 			return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
 		}
 
-		public bool Contains(Vector3 point) { return Contains((Vector2)point); }
-
 		public override string ToString() { return string.Format("({0:F0}, {1:F0}, {2:F0}, {3:F0})", x, y, width, height); }
 	}
 

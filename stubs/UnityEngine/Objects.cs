@@ -95,7 +95,6 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public bool CompareTag(string tag) { return gameObject.tag == tag; }
 
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
 		public Rigidbody rigidbody { get { return gameObject.GetComponent<Rigidbody>(); } }
@@ -203,6 +202,7 @@ namespace UnityEngine
 		public Vector3 velocity;
 		Vector3 force;
 
+		// A force changes the velocity at the next physics step, by force / mass per second.
 		public void AddForce(Vector3 force) { this.force += force; }
 		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
 

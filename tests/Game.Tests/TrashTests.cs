@@ -53,7 +53,7 @@ public class TrashTests : GameTest {
 		Start(2, "frames 1");
 		string[] kinds = { "Stone", "Log", "Bush", "Grass" };
 		foreach (Type type in typeof(ObstacleSpawner).Assembly.GetTypes().Where(t => t.Name.StartsWith("ObstacleInstantiating_") || t == typeof(ObstacleSpawner))) {
-			Component spawner = Get<Component>("Player").GetComponent(type);
+			Component spawner = GameObject.Find("Player").GetComponent(type);
 			string tag = spawner is ObstacleSpawner ? "Obstacle_31" : "Obstacle_" + spawner.GetType().Name.Substring("ObstacleInstantiating_".Length);
 			var spots = spawner.GetType().GetFields().Where(f => f.FieldType == typeof(Vector3)).Select(f => (Vector3)f.GetValue(spawner)).ToArray();
 			for (int entry = 0; entry < 30; entry++) {
