@@ -86,7 +86,7 @@ public class Host {
 		}
 	}
 
-	public void Frames (int count) {
+	void Frames (int count) {
 		for (int n = 0; n < count && !Engine.quit; n++) {
 			inside.RemoveAll(p => !p.who || !p.other);
 			foreach (var p in inside.ToArray()) p.who.SendMessage("OnTriggerStay", p.other);
