@@ -166,11 +166,10 @@ public static class Scenes {
 	}
 
 	// Sets Inspector fields by name: name, value, name, value...
-	static Component Set (Component c, params object[] values) {
+	static void Set (Component c, params object[] values) {
 		for (int n = 0; n < values.Length; n += 2) {
 			var field = c.GetType().GetField((string)values[n]);
 			field.SetValue(c, values[n + 1] is IConvertible ? Convert.ChangeType(values[n + 1], field.FieldType) : values[n + 1]);
 		}
-		return c;
 	}
 }

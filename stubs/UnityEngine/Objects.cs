@@ -97,7 +97,7 @@ namespace UnityEngine
 
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
-		public Rigidbody rigidbody { get { return gameObject.GetComponent<Rigidbody>(); } }
+		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
 		public Camera camera { get { return gameObject.GetComponent<Camera>(); } }
 		public GUITexture guiTexture { get { return gameObject.GetComponent<GUITexture>(); } }
