@@ -13,6 +13,8 @@ public class Host {
 
 	readonly TextWriter output;
 	readonly List<(GameObject who, Collider other)> inside = new List<(GameObject, Collider)>();
+	// How many captures and Android calls `screen` has already shown.
+	int screenshotsShown = Engine.screenshots.Count, callsShown = AndroidJavaObject.calls.Count;
 
 	public Host (TextWriter output, int scene = 0) {
 		this.output = output;
@@ -78,8 +80,10 @@ public class Host {
 		case "objects":
 			foreach (GameObject o in Named(rest, true)) {
 				Animator anim = o.GetComponent<Animator>();
+				Renderer renderer = o.GetComponent<Renderer>();
 				output.WriteLine(o.name + " " + o.tag + " " + o.transform.position + (anim == null ? "" :
-					" " + anim.state + string.Concat(anim.bools.Select(b => " " + b.Key + "=" + b.Value))));
+					" " + anim.state + string.Concat(anim.bools.Select(b => " " + b.Key + "=" + b.Value))) + (renderer == null ? "" :
+					" tint alpha " + renderer.material.GetColor("_TintColor").a.ToString("F2") + " offset " + Pair(renderer.material.mainTextureOffset)));
 			}
 			break;
 		default: output.WriteLine("unknown command: " + line); break;
@@ -123,7 +127,13 @@ public class Host {
 			if (text != null) output.WriteLine("  text " + o.name + ": " + text.text);
 			if (texture != null && texture.color.a > 0) output.WriteLine("  texture " + o.name + " alpha " + texture.color.a.ToString("F2"));
 		}
+		foreach (string file in Engine.screenshots.Skip(screenshotsShown)) output.WriteLine("  capture " + file);
+		foreach (string call in AndroidJavaObject.calls.Skip(callsShown)) output.WriteLine("  android " + call);
+		screenshotsShown = Engine.screenshots.Count;
+		callsShown = AndroidJavaObject.calls.Count;
 	}
+
+	static string Pair (Vector2 v) { return string.Format("({0:F2}, {1:F2})", v.x, v.y); }
 
 	static float Number (string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 }
