@@ -83,7 +83,7 @@ public class Host {
 				Renderer renderer = o.GetComponent<Renderer>();
 				output.WriteLine(o.name + " " + o.tag + " " + o.transform.position + (anim == null ? "" :
 					" " + anim.state + string.Concat(anim.bools.Select(b => " " + b.Key + "=" + b.Value))) + (renderer == null ? "" :
-					" tint alpha " + renderer.material.GetColor("_TintColor").a.ToString("F2") + " offset " + Pair(renderer.material.mainTextureOffset)));
+					" tint alpha " + renderer.material.GetColor("_TintColor").a.ToString("F2") + " offset " + renderer.material.mainTextureOffset));
 			}
 			break;
 		default: output.WriteLine("unknown command: " + line); break;
@@ -132,8 +132,6 @@ public class Host {
 		screenshotsShown = Engine.screenshots.Count;
 		callsShown = AndroidJavaObject.calls.Count;
 	}
-
-	static string Pair (Vector2 v) { return string.Format("({0:F2}, {1:F2})", v.x, v.y); }
 
 	static float Number (string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 }
