@@ -119,8 +119,8 @@ public class Host {
 		output.WriteLine("scene " + Engine.loadedLevel + " " + Scenes.Names[Engine.loadedLevel]);
 		foreach (var c in GUI.drawn.Where(c => c.text != ""))
 			output.WriteLine("  gui \"" + c.text + "\" " + c.style + " " + c.rect);
-		if (GUI.drawn.Any(c => c.text == ""))
-			output.WriteLine("  gui without text: " + string.Join(" ", GUI.drawn.Where(c => c.text == "").Select(c => c.style)));
+		var untexted = GUI.drawn.Where(c => c.text == "").Select(c => c.style).ToList();
+		if (untexted.Count > 0) output.WriteLine("  gui without text: " + string.Join(" ", untexted));
 		foreach (GameObject o in Engine.Objects) {
 			GUIText text = o.GetComponent<GUIText>();
 			GUITexture texture = o.GetComponent<GUITexture>();
