@@ -20,6 +20,7 @@ public class FadeMountain : MonoBehaviour
 
     public virtual void FadeOut()
     {
+        StopAllCoroutines();
         renderer.material.SetColor("_TintColor", endColor);
     }
 
@@ -43,8 +44,7 @@ public class FadeMountain : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        // Does not stop a running FadeIn, which keeps overwriting the tint for the rest of its 3.5
-        // s.
+        // FadeOut also stops a running FadeIn, which would otherwise keep overwriting the tint.
         if (other.tag == "FadingMountains")
             FadeOut();
     }

@@ -323,158 +323,157 @@ public class HealthBar : MonoBehaviour {
 		int screeny = Screen.height/2;
 
 		// Each segment is shown only while health is strictly above its threshold, and the
-		// thresholds step down by 2. Segment 1 needs more than 100, so it is hidden at exactly
-		// 100; at health 50 segments 1 to 25 are hidden and 26 to 50 are drawn. At 2 or below
-		// nothing is drawn.
-		if (RunnerPlayerController.health > 100){
+		// thresholds step down by 2. Segment 1 needs more than 98, so all 50 show at 100; at
+		// health 50 segments 1 to 25 are hidden and 26 to 50 are drawn. At 0 nothing is drawn.
+		if (RunnerPlayerController.health > 98){
 			// Buttons are used only to draw the style; their click results are ignored.
 			GUI.Button(new Rect(healthgui1w * screenx, healthgui1h * screeny, healthsiea1 * screenx, healthsieb1 * screeny),"", healthgui1);}
 
-		if (RunnerPlayerController.health > 98){
+		if (RunnerPlayerController.health > 96){
 			GUI.Button(new Rect(healthgui2w * screenx, healthgui2h * screeny, healthsiea2 * screenx, healthsieb2 * screeny),"", healthgui2);}
 
-		if (RunnerPlayerController.health > 96){
+		if (RunnerPlayerController.health > 94){
 			GUI.Button(new Rect(healthgui3w * screenx, healthgui3h * screeny, healthsiea3 * screenx, healthsieb3 * screeny),"", healthgui3);}
 
-		if (RunnerPlayerController.health > 94){
+		if (RunnerPlayerController.health > 92){
 			GUI.Button(new Rect(healthgui4w * screenx, healthgui4h * screeny, healthsiea4 * screenx, healthsieb4 * screeny),"", healthgui4);}
 
-		if (RunnerPlayerController.health > 92){
+		if (RunnerPlayerController.health > 90){
 			GUI.Button(new Rect(healthgui5w * screenx, healthgui5h * screeny, healthsiea5 * screenx, healthsieb5 * screeny),"", healthgui5);}
 
-		if (RunnerPlayerController.health > 90){
+		if (RunnerPlayerController.health > 88){
 			GUI.Button(new Rect(healthgui6w * screenx, healthgui6h * screeny, healthsiea6 * screenx, healthsieb6 * screeny),"", healthgui6);}
 
-		if (RunnerPlayerController.health > 88){
+		if (RunnerPlayerController.health > 86){
 			GUI.Button(new Rect(healthgui7w * screenx, healthgui7h * screeny, healthsiea7 * screenx, healthsieb7 * screeny),"", healthgui7);}
 
-		if (RunnerPlayerController.health > 86){
+		if (RunnerPlayerController.health > 84){
 			GUI.Button(new Rect(healthgui8w * screenx, healthgui8h * screeny, healthsiea8 * screenx, healthsieb8 * screeny),"", healthgui8);}
 
-		if (RunnerPlayerController.health > 84){
+		if (RunnerPlayerController.health > 82){
 			GUI.Button(new Rect(healthgui9w * screenx, healthgui9h * screeny, healthsiea9 * screenx, healthsieb9 * screeny),"", healthgui9);}
 
-		if (RunnerPlayerController.health > 82){
+		if (RunnerPlayerController.health > 80){
 			GUI.Button(new Rect(healthgui10w * screenx, healthgui10h * screeny, healthsiea10 * screenx, healthsieb10 * screeny),"", healthgui10);}
 
-		if (RunnerPlayerController.health > 80){
+		if (RunnerPlayerController.health > 78){
 			GUI.Button(new Rect(healthgui11w * screenx, healthgui11h * screeny, healthsiea11 * screenx, healthsieb11 * screeny),"", healthgui11);}
 
-		if (RunnerPlayerController.health > 78){
+		if (RunnerPlayerController.health > 76){
 			GUI.Button(new Rect(healthgui12w * screenx, healthgui12h * screeny, healthsiea12 * screenx, healthsieb12 * screeny),"", healthgui12);}
 
-		if (RunnerPlayerController.health > 76){
+		if (RunnerPlayerController.health > 74){
 			GUI.Button(new Rect(healthgui13w * screenx, healthgui13h * screeny, healthsiea13 * screenx, healthsieb13 * screeny),"", healthgui13);}
 
-		if (RunnerPlayerController.health > 74){
+		if (RunnerPlayerController.health > 72){
 			GUI.Button(new Rect(healthgui14w * screenx, healthgui14h * screeny, healthsiea14 * screenx, healthsieb14 * screeny),"", healthgui14);}
 
-		if (RunnerPlayerController.health > 72){
+		if (RunnerPlayerController.health > 70){
 			GUI.Button(new Rect(healthgui15w * screenx, healthgui15h * screeny, healthsiea15 * screenx, healthsieb15 * screeny),"", healthgui15);}
 
-		if (RunnerPlayerController.health > 70){
+		if (RunnerPlayerController.health > 68){
 			GUI.Button(new Rect(healthgui16w * screenx, healthgui16h * screeny, healthsiea16 * screenx, healthsieb16 * screeny),"", healthgui16);}
 
-		if (RunnerPlayerController.health > 68){
+		if (RunnerPlayerController.health > 66){
 			GUI.Button(new Rect(healthgui17w * screenx, healthgui17h * screeny, healthsiea17 * screenx, healthsieb17 * screeny),"", healthgui17);}
 
-		if (RunnerPlayerController.health > 66){
+		if (RunnerPlayerController.health > 64){
 			GUI.Button(new Rect(healthgui18w * screenx, healthgui18h * screeny, healthsiea18 * screenx, healthsieb18 * screeny),"", healthgui18);}
 
-		if (RunnerPlayerController.health > 64){
+		if (RunnerPlayerController.health > 62){
 			GUI.Button(new Rect(healthgui19w * screenx, healthgui19h * screeny, healthsiea19 * screenx, healthsieb19 * screeny),"", healthgui19);}
 
-		if (RunnerPlayerController.health > 62){
+		if (RunnerPlayerController.health > 60){
 			GUI.Button(new Rect(healthgui20w * screenx, healthgui20h * screeny, healthsiea20 * screenx, healthsieb20 * screeny),"", healthgui20);}
 
-		if (RunnerPlayerController.health > 60){
+		if (RunnerPlayerController.health > 58){
 			GUI.Button(new Rect(healthgui21w * screenx, healthgui21h * screeny, healthsiea21 * screenx, healthsieb21 * screeny),"", healthgui21);}
 
-		if (RunnerPlayerController.health > 58){
+		if (RunnerPlayerController.health > 56){
 			GUI.Button(new Rect(healthgui22w * screenx, healthgui22h * screeny, healthsiea22 * screenx, healthsieb22 * screeny),"", healthgui22);}
 
-		if (RunnerPlayerController.health > 56){
+		if (RunnerPlayerController.health > 54){
 			GUI.Button(new Rect(healthgui23w * screenx, healthgui23h * screeny, healthsiea23 * screenx, healthsieb23 * screeny),"", healthgui23);}
 
-		if (RunnerPlayerController.health > 54){
+		if (RunnerPlayerController.health > 52){
 			GUI.Button(new Rect(healthgui24w * screenx, healthgui24h * screeny, healthsiea24 * screenx, healthsieb24 * screeny),"", healthgui24);}
 
-		if (RunnerPlayerController.health > 52){
+		if (RunnerPlayerController.health > 50){
 			GUI.Button(new Rect(healthgui25w * screenx, healthgui25h * screeny, healthsiea25 * screenx, healthsieb25 * screeny),"", healthgui25);}
 
-		if (RunnerPlayerController.health > 50){
+		if (RunnerPlayerController.health > 48){
 			GUI.Button(new Rect(healthgui26w * screenx, healthgui26h * screeny, healthsiea26 * screenx, healthsieb26 * screeny),"", healthgui26);}
 
-		if (RunnerPlayerController.health > 48){
+		if (RunnerPlayerController.health > 46){
 			GUI.Button(new Rect(healthgui27w * screenx, healthgui27h * screeny, healthsiea27 * screenx, healthsieb27 * screeny),"", healthgui27);}
 
-		if (RunnerPlayerController.health > 46){
+		if (RunnerPlayerController.health > 44){
 			GUI.Button(new Rect(healthgui28w * screenx, healthgui28h * screeny, healthsiea28 * screenx, healthsieb28 * screeny),"", healthgui28);}
 
-		if (RunnerPlayerController.health > 44){
+		if (RunnerPlayerController.health > 42){
 			GUI.Button(new Rect(healthgui29w * screenx, healthgui29h * screeny, healthsiea29 * screenx, healthsieb29 * screeny),"", healthgui29);}
 
-		if (RunnerPlayerController.health > 42){
+		if (RunnerPlayerController.health > 40){
 			GUI.Button(new Rect(healthgui30w * screenx, healthgui30h * screeny, healthsiea30 * screenx, healthsieb30 * screeny),"", healthgui30);}
 
-		if (RunnerPlayerController.health > 40){
+		if (RunnerPlayerController.health > 38){
 			GUI.Button(new Rect(healthgui31w * screenx, healthgui31h * screeny, healthsiea31 * screenx, healthsieb31 * screeny),"", healthgui31);}
 
-		if (RunnerPlayerController.health > 38){
+		if (RunnerPlayerController.health > 36){
 			GUI.Button(new Rect(healthgui32w * screenx, healthgui32h * screeny, healthsiea32 * screenx, healthsieb32 * screeny),"", healthgui32);}
 
-		if (RunnerPlayerController.health > 36){
+		if (RunnerPlayerController.health > 34){
 			GUI.Button(new Rect(healthgui33w * screenx, healthgui33h * screeny, healthsiea33 * screenx, healthsieb33 * screeny),"", healthgui33);}
 
-		if (RunnerPlayerController.health > 34){
+		if (RunnerPlayerController.health > 32){
 			GUI.Button(new Rect(healthgui34w * screenx, healthgui34h * screeny, healthsiea34 * screenx, healthsieb34 * screeny),"", healthgui34);}
 
-		if (RunnerPlayerController.health > 32){
+		if (RunnerPlayerController.health > 30){
 			GUI.Button(new Rect(healthgui35w * screenx, healthgui35h * screeny, healthsiea35 * screenx, healthsieb35 * screeny),"", healthgui35);}
 
-		if (RunnerPlayerController.health > 30){
+		if (RunnerPlayerController.health > 28){
 			GUI.Button(new Rect(healthgui36w * screenx, healthgui36h * screeny, healthsiea36 * screenx, healthsieb36 * screeny),"", healthgui36);}
 
-		if (RunnerPlayerController.health > 28){
+		if (RunnerPlayerController.health > 26){
 			GUI.Button(new Rect(healthgui37w * screenx, healthgui37h * screeny, healthsiea37 * screenx, healthsieb37 * screeny),"", healthgui37);}
 
-		if (RunnerPlayerController.health > 26){
+		if (RunnerPlayerController.health > 24){
 			GUI.Button(new Rect(healthgui38w * screenx, healthgui38h * screeny, healthsiea38 * screenx, healthsieb38 * screeny),"", healthgui38);}
 
-		if (RunnerPlayerController.health > 24){
+		if (RunnerPlayerController.health > 22){
 			GUI.Button(new Rect(healthgui39w * screenx, healthgui39h * screeny, healthsiea39 * screenx, healthsieb39 * screeny),"", healthgui39);}
 
-		if (RunnerPlayerController.health > 22){
+		if (RunnerPlayerController.health > 20){
 			GUI.Button(new Rect(healthgui40w * screenx, healthgui40h * screeny, healthsiea40 * screenx, healthsieb40 * screeny),"", healthgui40);}
 
-		if (RunnerPlayerController.health > 20){
+		if (RunnerPlayerController.health > 18){
 			GUI.Button(new Rect(healthgui41w * screenx, healthgui41h * screeny, healthsiea41 * screenx, healthsieb41 * screeny),"", healthgui41);}
 
-		if (RunnerPlayerController.health > 18){
+		if (RunnerPlayerController.health > 16){
 			GUI.Button(new Rect(healthgui42w * screenx, healthgui42h * screeny, healthsiea42 * screenx, healthsieb42 * screeny),"", healthgui42);}
 
-		if (RunnerPlayerController.health > 16){
+		if (RunnerPlayerController.health > 14){
 			GUI.Button(new Rect(healthgui43w * screenx, healthgui43h * screeny, healthsiea43 * screenx, healthsieb43 * screeny),"", healthgui43);}
 
-		if (RunnerPlayerController.health > 14){
+		if (RunnerPlayerController.health > 12){
 			GUI.Button(new Rect(healthgui44w * screenx, healthgui44h * screeny, healthsiea44 * screenx, healthsieb44 * screeny),"", healthgui44);}
 
-		if (RunnerPlayerController.health > 12){
+		if (RunnerPlayerController.health > 10){
 			GUI.Button(new Rect(healthgui45w * screenx, healthgui45h * screeny, healthsiea45 * screenx, healthsieb45 * screeny),"", healthgui45);}
 
-		if (RunnerPlayerController.health > 10){
+		if (RunnerPlayerController.health > 8){
 			GUI.Button(new Rect(healthgui46w * screenx, healthgui46h * screeny, healthsiea46 * screenx, healthsieb46 * screeny),"", healthgui46);}
 
-		if (RunnerPlayerController.health > 8){
+		if (RunnerPlayerController.health > 6){
 			GUI.Button(new Rect(healthgui47w * screenx, healthgui47h * screeny, healthsiea47 * screenx, healthsieb47 * screeny),"", healthgui47);}
 
-		if (RunnerPlayerController.health > 6){
+		if (RunnerPlayerController.health > 4){
 			GUI.Button(new Rect(healthgui48w * screenx, healthgui48h * screeny, healthsiea48 * screenx, healthsieb48 * screeny),"", healthgui48);}
 
-		if (RunnerPlayerController.health > 4){
+		if (RunnerPlayerController.health > 2){
 			GUI.Button(new Rect(healthgui49w * screenx, healthgui49h * screeny, healthsiea49 * screenx, healthsieb49 * screeny),"", healthgui49);}
 
-		if (RunnerPlayerController.health > 2){
+		if (RunnerPlayerController.health > 0){
 			GUI.Button(new Rect(healthgui50w * screenx, healthgui50h * screeny, healthsiea50 * screenx, healthsieb50 * screeny),"", healthgui50);}
 	}
 }

@@ -18,7 +18,7 @@ public class HealthGUI : MonoBehaviour {
 	public int numbah1 = 0;
 
 
-	public static bool isFading;
+	public bool isFading;
 	
 	// Update is called once per frame
 	public void Update () {
@@ -30,11 +30,11 @@ public class HealthGUI : MonoBehaviour {
 			if (RunnerPlayerController.health < numbah) {
 
 				// time is reset and then incremented, so it is always 1 here and the test below
-				// always passes. A new coroutine starts on every frame inside the range.
+				// always passes. isFading lets a new fade start only once the last one has ended.
 				time = 0;
 				time++;
 				
-				if(time<=2)
+				if(time<=2 && !isFading)
 
 				StartCoroutine(Fade(1.0f, 0.0f, 1.0f));
 			}
@@ -52,6 +52,7 @@ public class HealthGUI : MonoBehaviour {
 		// Inverting the duration lets t run from 0 to 1 over that many seconds whatever the frame
 		// rate.
 		float speed = 1.0f / duration;
+		isFading = true;
 		
 		
 		
@@ -70,6 +71,7 @@ public class HealthGUI : MonoBehaviour {
 			yield return null;
 			
 		}
+		isFading = false;
 		
 	}
 	

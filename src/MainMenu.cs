@@ -150,6 +150,7 @@ public class MainMenu : MonoBehaviour {
 			// Buttons are exclusive: each clears the other three flags so only one timer path
 			// counts up.
 			playAnim = true;
+			timer = 0;
 			playAnimInfo = false;
 			playAnimHighScore = false;
 			playAnimSettings = false;
@@ -159,13 +160,13 @@ public class MainMenu : MonoBehaviour {
 
 		hscore_button.fontSize = (int)(playh1 * h);
 
-		// timer is not reset on a new press, so switching buttons mid-animation keeps the elapsed
-		// count.
+		// Each press restarts timer, so switching buttons mid-animation starts the new count from 0.
 		if (GUI.Button (new Rect(highscorew * w,highscoreh * h, highscorew1 * w, highscoreh1 * h), "HIGH SCORE",hscore_button )) {
 
 			Debug.Log("High Score Pressed");
 
 			playAnimHighScore = true;
+			timer = 0;
 
 
 			playAnim = false;
@@ -178,6 +179,7 @@ public class MainMenu : MonoBehaviour {
 		if (GUI.Button (new Rect(settingsw * w,settingsh * h,settingsw1 * w, settingsh1 * h), "SETTINGS",settings_button )) {
 			
 			playAnimSettings = true;
+			timer = 0;
 			playAnimHighScore = false;
 			playAnim = false;
 			playAnimInfo = false;
@@ -188,6 +190,7 @@ public class MainMenu : MonoBehaviour {
 		if (GUI.Button (new Rect(infow * w,infoh * h, infow1 * w, infoh1 * h), "INFO",info_button )) {
 			
 			playAnimInfo = true;
+			timer = 0;
 			playAnimSettings = false;
 			playAnimHighScore = false;
 			playAnim = false;

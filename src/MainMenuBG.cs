@@ -19,9 +19,9 @@ public class MainMenuBG : MonoBehaviour {
 		BG.pixelInset = new Rect (0.5f, 0.5f, 1, 1);
 	}
 
-	public MainMenuBG(){
-		// Read in the constructor, before Start; these values are not updated if the screen size
-		// changes.
+	void Awake(){
+		// Read in Awake, before Start, as the engine allows no screen query in a constructor;
+		// these values are not updated if the screen size changes.
 		screenResW = Screen.width / 2;
 		screenResH = Screen.height / 2;
 	}

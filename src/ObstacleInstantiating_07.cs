@@ -36,7 +36,7 @@ public class ObstacleInstantiating_07 : MonoBehaviour
 		Obstacle_Position02.y = 0.025f;
 		Obstacle_Position02.z = 4.8f;
 		
-		Obstacle_Position03.x = 4.8f;
+		Obstacle_Position03.x = 9.8f;
 		Obstacle_Position03.y = 0.025f;
 		Obstacle_Position03.z = 5.84f;
 	}

@@ -23,10 +23,10 @@ public class ObstacleInstantiating_28 : MonoBehaviour {
 		Obstacle_Position00.z = -1.334681f;
 		Obstacle_Position01.x = 9.71576f;
 		Obstacle_Position01.y = 0.025f;
-		Obstacle_Position01.z = 9.71576f;
+		Obstacle_Position01.z = -1.334681f;
 		Obstacle_Position02.x = 9.802724f;
 		Obstacle_Position02.y = 0.025f;
-		Obstacle_Position02.z = 9.802724f;
+		Obstacle_Position02.z = -1.334681f;
 	}
 
 	void OnTriggerEnter(Collider other)

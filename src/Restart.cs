@@ -28,8 +28,8 @@ public class Restart : MonoBehaviour {
 	public bool fadeOut;
 	
 	
-	public Restart(){
-		// Half the screen size, read in the constructor; the pixel inset below is scaled from it.
+	void Awake(){
+		// Half the screen size, read in Awake; the pixel inset below is scaled from it.
 		screenResW = Screen.width / 2;
 		screenResH = Screen.height / 2;
 	}

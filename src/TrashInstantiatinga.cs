@@ -32,8 +32,8 @@ public class TrashInstantiatinga : MonoBehaviour
     {
         if (other.CompareTag("Trash Instantiate"))
         {
-            // Update overwrites characterPosition every frame, so this offset holds only until the
-            // first wait.
+            // Update overwrites characterPosition every frame, so this offset is kept in
+            // spawnPosition for the pieces laid after the first wait.
             characterPosition.z -= 3;
             characterPosition.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
             characterPosition.y = (Single)(-0.1f);
@@ -59,12 +59,12 @@ public class TrashInstantiatinga : MonoBehaviour
             fifthPositionc.z -= (Single)0.2;
             // Seven 0.2 s waits spread the spawns over 1.4 s. The positions are fields, so a
             // second trigger during that time moves the remaining pieces to its own points.
+            Vector3 spawnPosition = characterPosition;
             yield return new WaitForSeconds(time);
-            // By now Update has replaced characterPosition with the live position, so both pieces
-            // spawn at the object itself. Index 0 of _trash is never chosen.
-            UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPosition, Quaternion.identity);
+            // Both pieces spawn at the offset point. Index 0 of _trash is never chosen.
+            UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], spawnPosition, Quaternion.identity);
             yield return new WaitForSeconds(time);
-            UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPosition, Quaternion.identity);
+            UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], spawnPosition, Quaternion.identity);
             yield return new WaitForSeconds(time);
             var lastPositionObject = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], lastPositionc, Quaternion.identity) as GameObject;
             yield return new WaitForSeconds(time);

@@ -51,9 +51,8 @@ public class TrashInstantiatingb1 : MonoBehaviour
             characterPositionc.y = (Single)(-0.1f);
             // The index runs from 1 to _trash.Length - 1, so element 0 is never spawned.
             UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPositionc, Quaternion.identity);
-            // The int overload excludes 3, giving 1 or 2. spawnChoice is a field, so if another
-            // trigger rerolls it to 1 while a choice-2 run waits, that run then also lays the
-            // choice-1 trail.
+            // The int overload excludes 3, giving 1 or 2. spawnChoice is a field that another
+            // trigger may reroll while a choice-2 run waits, so choice 1 is its else branch.
             spawnChoice = UnityEngine.Random.Range(1, 3);
             if (spawnChoice == 2)
             {
@@ -100,7 +99,7 @@ public class TrashInstantiatingb1 : MonoBehaviour
                 yield return new WaitForSeconds(time);
                 var sixthPosition = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], this.sixthPosition, Quaternion.identity) as GameObject;
             }
-            if (spawnChoice == 1)
+            else if (spawnChoice == 1)
             {
                 // Choice 1 moves x the other way, from -13.3..-13.4 down to -13.54..-13.64. From z
                 // 100 it lays 98.6, then 98.3, 98.0, 97.7, 97.4, 97.1 and 96.8. That is six 0.3 s

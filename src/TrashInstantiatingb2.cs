@@ -50,8 +50,8 @@ public class TrashInstantiatingb2 : MonoBehaviour
             characterPositionc.y = (Single)(-0.1f);
             // Element 0 of _trash is never chosen, since the index runs from 1 to Length - 1.
             UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPositionc, Quaternion.identity);
-            // This is 1 or 2, as the int overload excludes 3. Because it is a field, a reroll to 1
-            // by another trigger during a choice-2 run makes that run lay the choice-1 trail too.
+            // This is 1 or 2, as the int overload excludes 3. It is a field that another trigger
+            // may reroll during a choice-2 run, so choice 1 is its else branch.
             spawnChoice = UnityEngine.Random.Range(1, 3);
             if (spawnChoice == 2)
             {
@@ -97,7 +97,7 @@ public class TrashInstantiatingb2 : MonoBehaviour
                 yield return new WaitForSeconds(time);
                 var sixthPosition = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], this.sixthPosition, Quaternion.identity) as GameObject;
             }
-            if (spawnChoice == 1)
+            else if (spawnChoice == 1)
             {
                 // Choice 1 narrows x from 9.5..9.52 to 9.37..9.52. From z 100 it lays 101.1, then
                 // 101.4, 101.7, 102.0, 102.3, 102.6 and 102.9. That is six 0.2 s waits, 1.2 s in

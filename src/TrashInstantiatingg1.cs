@@ -32,7 +32,7 @@ public class TrashInstantiatingg1 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		characterPositioncc = transform.position;
+		characterPosition = transform.position;
 	}
 
 	/// <summary>
@@ -46,7 +46,7 @@ public class TrashInstantiatingg1 : MonoBehaviour
 			characterPositioncc.z = Random.Range(-14.7f, -14.5f);
 			// Starts 3 units ahead, so for x = 10 the pieces sit at 13, 13.2, and so on up to
 			// 14.2.
-			characterPositioncc.x = characterPositioncc.x + 03;
+			characterPositioncc.x = characterPosition.x + 03;
 			characterPositioncc.y = -0.1f;
 			lastPosition1 = characterPositioncc;
 			lastPosition1.z = Random.Range(-14.7f, -14.5f);
@@ -76,7 +76,7 @@ public class TrashInstantiatingg1 : MonoBehaviour
 
 	/// <summary>
 	/// Spawns on exit using positions from the most recent entry. An exit without a prior entry
-	/// uses the default zero vectors, apart from characterPositioncc, which Update keeps current.
+	/// uses the default zero vectors.
 	/// </summary>
 	public virtual IEnumerator OnTriggerExit(Collider other)
 	{

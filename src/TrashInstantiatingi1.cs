@@ -25,8 +25,8 @@ public class TrashInstantiatingi1 : MonoBehaviour
 
     /// <summary>
     /// Overwrites characterPosition every frame, so the +3 offset and -0.1 height set in
-    /// OnTriggerEnter last only until the next Update. Spawns after a wait read the current
-    /// transform position.
+    /// OnTriggerEnter last only until the next Update. OnTriggerEnter keeps them in spawnPosition
+    /// for its spawns after a wait.
     /// </summary>
     void Update()
     {
@@ -66,15 +66,16 @@ public class TrashInstantiatingi1 : MonoBehaviour
             fifthPositionc = fourthPositionc;
             fifthPositionc.x = Random.Range(-2.4f, -2.5f);
             fifthPositionc.z = fifthPositionc.z + 0.2f;
+            Vector3 spawnPosition = characterPosition;
 
             yield return new WaitForSeconds(time);
 
-            Instantiate(_trash[Random.Range(1, _trash.Length)], characterPosition, Quaternion.identity);
+            Instantiate(_trash[Random.Range(1, _trash.Length)], spawnPosition, Quaternion.identity);
             
 
             yield return new WaitForSeconds(time);
 
-            Instantiate(_trash[Random.Range(1, _trash.Length)], characterPosition, Quaternion.identity);
+            Instantiate(_trash[Random.Range(1, _trash.Length)], spawnPosition, Quaternion.identity);
             
 
             yield return new WaitForSeconds(time);

@@ -5,13 +5,14 @@ public class TraveledDistanceText : MonoBehaviour{
 	public GUIText totalDistance;
 	public float distanceNumber = 0;
 	public float curHighScore = 0;
-	public float fontRatio = Screen.width/2;
+	public float fontRatio;
 	
 	public float numerator = 0.0f;
 	public float timer = 0.0f;
 	public float timerBorder = 0.0f;
 	
 	public virtual void  Start (){
+		fontRatio = Screen.width/2;
 		//set the highest score if the current one is not higher:
 		curHighScore = PlayerPrefs.GetFloat("curHighScore");
 		distanceNumber = PlayerPrefs.GetFloat("DistanceTravelled");

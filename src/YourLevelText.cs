@@ -4,7 +4,7 @@ using UnityEngine;
 public class YourLevelText : MonoBehaviour{
 	public GUIText totalDistance;
 	public float distanceNumber;
-	public float fontRatio = Screen.height/2;
+	public float fontRatio;
 	public int level = 1;
 	public int levelMeter;
 	public int u = 1000;
@@ -14,6 +14,7 @@ public class YourLevelText : MonoBehaviour{
 	public float timerBorder = 0.0f;
 	
 	public virtual void  Start (){
+		fontRatio = Screen.height/2;
 		distanceNumber = PlayerPrefs.GetInt("HighScoreTrash");
 	}
 	

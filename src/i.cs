@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Shares a screenshot on Android when this texture is touched, and also runs the delayed
@@ -40,24 +41,24 @@ public class i : MonoBehaviour {
 		public void FixedUpdate () {
 		if (Input.touchCount > 0) {
 			foreach(Touch touch in Input.touches) {
-				// Only touches that are still active count, and every such touch triggers a
-				// capture on each physics step.
-				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
+				// Only a touch that has just begun counts, so one tap makes one capture.
+				if(touch.phase == TouchPhase.Began)
 				if (r.Contains(touch.position))
 				{
 					// The current activity is fetched through UnityPlayer to call the Java method
 					// makeToast.
 					AndroidJavaClass ajc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 					AndroidJavaObject jo = ajc.GetStatic<AndroidJavaObject>("currentActivity");
+					ajc.Dispose();
 					
 					// Capture writes under persistentDataPath on Android, which is the path passed
-					// to makeToast below.
+					// to makeToast in Share.
 					Application.CaptureScreenshot("MyScore.png");
 					
 					int i;
 					for (i = 0; i < 1000;i++){}
 					
-					jo.Call("makeToast", Application.persistentDataPath + "/MyScore.png");
+					StartCoroutine(Share(jo));
 				}
 			}
         }   
@@ -76,5 +77,12 @@ public class i : MonoBehaviour {
 		}
 			
 		}else{numerator = 0;}
+	}
+
+	// The capture is written only at the end of the frame, so the file is shared in the next one.
+	IEnumerator Share (AndroidJavaObject jo) {
+		yield return null;
+		jo.Call("makeToast", Application.persistentDataPath + "/MyScore.png");
+		jo.Dispose();
 	}
 }

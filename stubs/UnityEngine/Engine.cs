@@ -24,6 +24,7 @@ namespace UnityEngine
 		public static int loadedLevel { get; private set; }
 		public static bool quit;
 		public static readonly List<string> screenshots = new List<string>();
+		internal static readonly List<string> pendingScreenshots = new List<string>();
 
 		public static IEnumerable<GameObject> Objects { get { return objects.Where(o => o).ToList(); } }
 
@@ -92,6 +93,8 @@ namespace UnityEngine
 			GUI.drawn.Clear();
 			SendAll("OnGUI");
 			GUI.click = null;
+			screenshots.AddRange(pendingScreenshots);
+			pendingScreenshots.Clear();
 			Input.EndFrame();
 			foreach (Object o in destroyQueue.ToArray())
 			{

@@ -129,6 +129,11 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in Engine.coroutines) if (c.owner == this) c.done = true;
+		}
+
 		public static void print(object message) { Debug.Log(message); }
 	}
 

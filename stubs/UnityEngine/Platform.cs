@@ -121,8 +121,8 @@ namespace UnityEngine
 
 		public static void Quit() { Engine.quit = true; }
 
-		// Nothing is rendered here, so the capture is only recorded.
-		public static void CaptureScreenshot(string filename) { Engine.screenshots.Add(filename); }
+		// Nothing is rendered here, so the capture is only recorded, at the end of the frame as Unity writes it.
+		public static void CaptureScreenshot(string filename) { Engine.pendingScreenshots.Add(filename); }
 	}
 
 	// Unity's console isn't shown here, so messages are dropped.
@@ -150,6 +150,9 @@ namespace UnityEngine
 			calls.Add(name + "." + fieldName);
 			return (T)(object)new AndroidJavaObject(fieldName);
 		}
+
+		// No Java reference is held here, so there is nothing to release.
+		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject

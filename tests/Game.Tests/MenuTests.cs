@@ -90,8 +90,14 @@ public class MenuTests : GameTest {
 	public void ShareButtonCapturesTheScoreAndHandsItToTheActivity () {
 		Start(3, "frames 1");
 		Rect r = Get<GUITexture>("ShareButton").GetScreenRect();
+		int captures = Engine.screenshots.Count, calls = AndroidJavaObject.calls.Count;
+		string share = "currentActivity.makeToast(" + Application.persistentDataPath + "/MyScore.png)";
 		Run("touch " + (r.x + r.width / 2) + " " + (r.y + r.height / 2), "frames 1");
-		Assert.Contains("MyScore.png", Engine.screenshots);
-		Assert.Contains("currentActivity.makeToast(" + Application.persistentDataPath + "/MyScore.png)", AndroidJavaObject.calls);
+		Assert.Equal(new[] { "MyScore.png" }, Engine.screenshots.Skip(captures));
+		// The capture is written at the end of the frame, so it is shared in the next one, once for a held touch.
+		Assert.DoesNotContain(share, AndroidJavaObject.calls.Skip(calls));
+		Run("frames 5");
+		Assert.Equal(captures + 1, Engine.screenshots.Count);
+		Assert.Single(AndroidJavaObject.calls.Skip(calls), share);
 	}
 }

@@ -87,9 +87,11 @@ public class RunTests : GameTest {
 
 	[Fact]
 	public void WallsDrainHealthShowFewerSegmentsFlashTheCircleAndEndTheRun () {
-		Start(2, "frames 1", "enter BounceLeft", "frames 10");
+		Start(2, "frames 1");
+		Assert.Equal(50, GUI.drawn.Count(c => c.style.StartsWith("healthgui")));
+		Run("enter BounceLeft", "frames 10");
 		Assert.Equal(90, RunnerPlayerController.health);
-		Assert.Equal(44, GUI.drawn.Count(c => c.style.StartsWith("healthgui")));
+		Assert.Equal(45, GUI.drawn.Count(c => c.style.StartsWith("healthgui")));
 		Assert.True(Get<Animator>("Player").bools["WallhitR"]);
 		Assert.Equal(1, Get<GUITexture>("HealthCircle").color.a);
 		Run("frames 65");
@@ -98,6 +100,8 @@ public class RunTests : GameTest {
 		Run("frames 30");
 		Assert.True(RunnerPlayerController.gameOver);
 		Assert.True(RunnerPlayerController.health <= 1);
+		// One fade at a time, so the circle has faded well past where a fresh one starts.
+		Assert.True(Get<GUITexture>("HealthCircle").color.a < 0.7f);
 	}
 
 	[Fact]

@@ -37,9 +37,11 @@ public class TrashTests : GameTest {
 	public void EveryTrashZoneLaysItsTrailAndTheRowsKeepTheirPlaces () {
 		string[] zones = { "", "b", "b2", "g", "g1", "g2", "g3", "g4", "g5", "h", "i", "i1", "i10", "i11", "i5", "i6", "i7", "i8" };
 		foreach (string zone in zones) {
-			Start(2, "frames 1", "enter Trash Instantiate" + zone, "exit Trash Instantiate" + zone, "frames 200");
+			Start(2, "frames 1", "enter Trash Instantiate" + zone, "frames 1", "exit Trash Instantiate" + zone, "frames 200");
 			Vector3[] pieces = Tagged("Trash");
 			Assert.True(pieces.Length >= 5, zone);
+			// Each piece lies at the zone's own spot below the player, never where the player is.
+			Assert.All(pieces, p => Assert.True(p.y < 0, zone));
 			if (zone == "i8") {
 				Assert.Equal(11, pieces.Length);
 				Assert.Equal(pieces.Length, pieces.Distinct().Count());
@@ -56,6 +58,8 @@ public class TrashTests : GameTest {
 			Component spawner = GameObject.Find("Player").GetComponent(type);
 			string tag = spawner is ObstacleSpawner ? "Obstacle_31" : "Obstacle_" + spawner.GetType().Name.Substring("ObstacleInstantiating_".Length);
 			var spots = spawner.GetType().GetFields().Where(f => f.FieldType == typeof(Vector3)).Select(f => (Vector3)f.GetValue(spawner)).ToArray();
+			// A zone's spots lie together on one stretch of the track.
+			Assert.All(spots, s => Assert.True(Vector3.Distance(spots[0], s) < 4.5f, tag));
 			for (int entry = 0; entry < 30; entry++) {
 				Run("enter " + tag, "exit " + tag);
 				var placed = Engine.Objects.Where(o => kinds.Any(k => o.name.StartsWith(k))).ToArray();
