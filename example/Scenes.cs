@@ -113,12 +113,12 @@ public static class Scenes {
 			GameObject o = Make(text.Name, 0.5f, row -= 0.1f);
 			Set(Add(o, text), "totalDistance", o.AddComponent<GUIText>(), "timerBorder", 10);
 		}
-		foreach (Type panel in new[] { typeof(TotalDistance), typeof(TotalTrash), typeof(YourLevel), typeof(h), typeof(BackgroundSize) }) {
+		foreach (Type panel in new[] { typeof(TotalDistance), typeof(TotalTrash), typeof(YourLevel), typeof(DelayedBackgroundFade), typeof(BackgroundSize) }) {
 			GameObject o = Make(panel.Name, 0, 0, -1);
 			Set(Add(o, panel), "BG", Texture(o, 0, 0, 40, 40, 0.4f));
 		}
 		GameObject share = Make("ShareButton", 0.5f, 0.2f);
-		Set(share.AddComponent<i>(), "BG", Texture(share, -40, -40, 80, 80, 0.4f), "timerBorder", 10);
+		Set(share.AddComponent<ShareButton>(), "BG", Texture(share, -40, -40, 80, 80, 0.4f), "timerBorder", 10);
 		Make("HighScoreNumbers").AddComponent<HighScoreNumbers>();
 		Back();
 	}

@@ -5,7 +5,7 @@ using System.Collections;
 /// Shares a screenshot on Android when this texture is touched, and also runs the delayed
 /// back-press fade.
 /// </summary>
-public class i : MonoBehaviour {
+public class ShareButton : MonoBehaviour {
 
 	public GUITexture BG;
 

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Fades BG out like BackButton does, but only after timerBorder physics steps have passed since
 /// back was pressed.
 /// </summary>
-public class h : MonoBehaviour {
+public class DelayedBackgroundFade : MonoBehaviour {
 
 	public GUITexture BG;
 
