@@ -64,13 +64,13 @@ public class Animations1 : MonoBehaviour
             anim.Play("Right gameOver");
         }
         // Repeats every frame while set, keeping gameBegin false.
-        if (TrashCollection.gameOvera == trueb)
+        if (TrashCollection.gameOverWall == trueb)
         {
             RunnerPlayerController.gameBegin = false;
             anim.SetBool("Wall", true);
             Debug.Log("Game Over a");
         }
-        if (TrashCollection.gameOverb == trueb)
+        if (TrashCollection.gameOverGrass == trueb)
         {
             RunnerPlayerController.gameBegin = false;
             anim.SetBool("Death", true);

@@ -41,7 +41,7 @@ public class BackgroundPause : MonoBehaviour {
 		public void Update () {
 
 
-		if(!isPaused && !RunnerPlayerController.gameOver && !TrashCollection.gameOverb && !TrashCollection.gameOvera ){
+		if(!isPaused && !RunnerPlayerController.gameOver && !TrashCollection.gameOverGrass && !TrashCollection.gameOverWall ){
 
 		numerator = 0;
 
@@ -104,7 +104,7 @@ public class BackgroundPause : MonoBehaviour {
 
 		// Once any game-over flag is set, the timer keeps running even if the flag is cleared
 		// later.
-		if (RunnerPlayerController.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true ){
+		if (RunnerPlayerController.gameOver == true || TrashCollection.gameOverGrass == true || TrashCollection.gameOverWall == true ){
 		numeratorCount = true;
 		}
 

@@ -157,7 +157,7 @@ public class PauseMenu : MonoBehaviour {
 
 		
 		// Also counts while health is 1 or less, before the game-over flags are set.
-		if (RunnerPlayerController.health <= 1 || RunnerPlayerController.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true) {
+		if (RunnerPlayerController.health <= 1 || RunnerPlayerController.gameOver == true || TrashCollection.gameOverGrass == true || TrashCollection.gameOverWall == true) {
 			timer ++;
 		}	
 	}
@@ -181,7 +181,7 @@ public class PauseMenu : MonoBehaviour {
 		int w = Screen.width/2;
 		int h = Screen.height/2;
 		
-		if (RunnerPlayerController.gameOver == true || TrashCollection.gameOverb == true || TrashCollection.gameOvera == true){
+		if (RunnerPlayerController.gameOver == true || TrashCollection.gameOverGrass == true || TrashCollection.gameOverWall == true){
 			
 				// Waits more than 30 fixed steps after game over before showing the buttons; those
 				// steps run only while the time scale is above 0.

@@ -64,8 +64,8 @@ public class RunnerPlayerController : MonoBehaviour {
 		RunnerPlayerController.turnRotation = false;
 		
 		this.TotalDistance = PlayerPrefs.GetFloat("TotalDistance");
-		TrashCollection.gameOverb = false;
-		TrashCollection.gameOvera = false;
+		TrashCollection.gameOverGrass = false;
+		TrashCollection.gameOverWall = false;
 		
 		RunnerPlayerController.gameBegin = true;
 		RunnerPlayerController.gameOver = false;
@@ -174,7 +174,7 @@ public class RunnerPlayerController : MonoBehaviour {
 		if(other.tag == "Grassa"){
 		    RunnerPlayerController.gameOver = true;
 			
-			TrashCollection.gameOverb = true;
+			TrashCollection.gameOverGrass = true;
 		
 			yield return new WaitForSeconds(1);
             Destroy(this.rigidbody);
@@ -182,7 +182,7 @@ public class RunnerPlayerController : MonoBehaviour {
 		if(other.tag == "GameOver"){
 			RunnerPlayerController.gameOver = true;
 		
-			TrashCollection.gameOvera = true;
+			TrashCollection.gameOverWall = true;
 		
 			yield return new WaitForSeconds(1);
             Destroy(this.rigidbody);

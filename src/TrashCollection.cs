@@ -9,9 +9,9 @@ public class TrashCollection : MonoBehaviour {
 	[System.NonSerialized]
 	public static int trashScore;
 	[System.NonSerialized]
-	public static bool gameOvera;
+	public static bool gameOverWall;
 	[System.NonSerialized]
-	public static bool gameOverb;
+	public static bool gameOverGrass;
 
 	public void Start () {
 		trashScore = 0;

@@ -120,8 +120,8 @@ public class RunTests : GameTest {
 		foreach (var hazard in new[] { ("Grassa", "Death"), ("GameOver", "Wall") }) {
 			Start(2, "frames 1", "enter " + hazard.Item1);
 			Assert.True(RunnerPlayerController.gameOver);
-			Assert.Equal(hazard.Item1 == "Grassa", TrashCollection.gameOverb);
-			Assert.Equal(hazard.Item1 == "GameOver", TrashCollection.gameOvera);
+			Assert.Equal(hazard.Item1 == "Grassa", TrashCollection.gameOverGrass);
+			Assert.Equal(hazard.Item1 == "GameOver", TrashCollection.gameOverWall);
 			Run("frames 1");
 			Assert.True(Get<Animator>("Player").bools[hazard.Item2]);
 			Assert.False(RunnerPlayerController.gameBegin);
