@@ -8,15 +8,13 @@ public class Animations1 : MonoBehaviour
     public float health;
     public virtual void Start()
     {
-        anim = GetComponent("Animator") as Animator;
+        anim = GetComponent<Animator>();
         anim.SetBool("Right", false);
         anim.SetBool("Left", false);
     }
 
     public virtual void Update()
     {
-        bool trueb;
-        trueb = true;
         // With health at most 1 and no bounce, Right or Left is re-picked each frame. Nothing here
         // clears them after Start.
         if (!(RunnerPlayerController.health > 1) && !Bounce.bounceRight && !Bounce.bounceLeft)
@@ -55,28 +53,28 @@ public class Animations1 : MonoBehaviour
         }
         // Needs health below 1, while the check above also fires at exactly 1. A right bounce
         // plays "Left gameOver", and WallhitL/WallhitR below are crossed the same way.
-        if (Bounce.bounceRight == trueb && !(RunnerPlayerController.health >= 1))
+        if (Bounce.bounceRight && !(RunnerPlayerController.health >= 1))
         {
             anim.Play("Left gameOver");
         }
-        if (Bounce.bounceLeft == trueb && !(RunnerPlayerController.health >= 1))
+        if (Bounce.bounceLeft && !(RunnerPlayerController.health >= 1))
         {
             anim.Play("Right gameOver");
         }
         // Repeats every frame while set, keeping gameBegin false.
-        if (TrashCollection.gameOverWall == trueb)
+        if (TrashCollection.gameOverWall)
         {
             RunnerPlayerController.gameBegin = false;
             anim.SetBool("Wall", true);
             Debug.Log("Game Over a");
         }
-        if (TrashCollection.gameOverGrass == trueb)
+        if (TrashCollection.gameOverGrass)
         {
             RunnerPlayerController.gameBegin = false;
             anim.SetBool("Death", true);
             Debug.Log("Game Over b");
         }
-        if (RunnerPlayerController.turnRotation == trueb)
+        if (RunnerPlayerController.turnRotation)
         {
             anim.SetBool("Rotate", true);
         }
@@ -84,11 +82,11 @@ public class Animations1 : MonoBehaviour
         {
             anim.SetBool("Rotate", false);
         }
-        if (Bounce.bounceLeft == trueb)
+        if (Bounce.bounceLeft)
         {
             anim.SetBool("WallhitR", true);
         }
-        if (Bounce.bounceRight == trueb)
+        if (Bounce.bounceRight)
         {
             anim.SetBool("WallhitL", true);
         }

@@ -31,7 +31,7 @@ public class Bounce : MonoBehaviour{
 		
 		// This needs a GameObject named Main Camera with a CamShake component, or the shake calls
 		// fail.
-		camerashake = (CamShake)GameObject.Find("Main Camera").GetComponent(typeof(CamShake));
+		camerashake = GameObject.Find("Main Camera").GetComponent<CamShake>();
 	}
 	
 	public virtual void OnTriggerEnter ( Collider other  ){

@@ -71,16 +71,16 @@ public class RunnerPlayerController : MonoBehaviour {
 		RunnerPlayerController.gameOver = false;
 		this.gameIsOver = false;
 
-		this.swipeTime = (float) 0;
+		this.swipeTime = 0;
 		health = 100;
 		// Rotation is frozen on all axes so steering forces move the body without tipping it.
 		this.gameObject.AddComponent("Rigidbody");
 
-		this.gameObject.rigidbody.mass = (float) 0.5;
+		this.gameObject.rigidbody.mass = 0.5f;
 
-		this.gameObject.rigidbody.angularDrag = (float) 0;
+		this.gameObject.rigidbody.angularDrag = 0;
 
-		this.gameObject.rigidbody.drag = (float) 0;
+		this.gameObject.rigidbody.drag = 0;
 
 		this.gameObject.rigidbody.useGravity = true;
 
@@ -102,13 +102,12 @@ public class RunnerPlayerController : MonoBehaviour {
 	/// </summary>
 	public   virtual   void  isGameOver (){
 		 
-		bool gameOver = true;
 		if(health  <=  1){
 			health = 0;
 			gameIsOver = true;
 			Debug.Log("gameIsOver true");
 		}
-		if(gameIsOver == gameOver){
+		if(gameIsOver){
 			RunnerPlayerController.gameOver = true;
 			this.strength = 0;
 		}
@@ -117,11 +116,9 @@ public class RunnerPlayerController : MonoBehaviour {
 	 
 	public   virtual   void  Update() {
 		
-		bool gameOver = true;
-		
 		// This condition holds whatever gameOver is, so both distances are written to PlayerPrefs
 		// every frame.
-		if( !RunnerPlayerController.gameOver || RunnerPlayerController.gameOver == gameOver || PauseMenu.paused == gameOver)
+		if( !RunnerPlayerController.gameOver || RunnerPlayerController.gameOver || PauseMenu.paused)
 		{
 			PlayerPrefs.SetFloat("DistanceTravelled", this.DistanceTravelled);
 			PlayerPrefs.SetFloat("TotalDistance", this.TotalDistance);
@@ -138,9 +135,9 @@ public class RunnerPlayerController : MonoBehaviour {
 		
 		// time grows by 0.2 per second and reaches 25 after about 125 s. Each time it does,
 		// strength (the forward speed) rises by 0.2, for example from 1 to 1.2.
-		this.time += (float) 0.2*Time.deltaTime;
+		this.time += 0.2f*Time.deltaTime;
 		if(this.time  >=  25){	
-			this.strength += (float) 0.2;
+			this.strength += 0.2f;
 			this.time = 0;			
 		}
 		
@@ -153,7 +150,7 @@ public class RunnerPlayerController : MonoBehaviour {
 		
 		// While gameBegin is set, free steering runs. During a turn the velocity is held at dir
 		// instead.
-		if(RunnerPlayerController.gameBegin == gameOver)
+		if(RunnerPlayerController.gameBegin)
 			if(this.moveObject)
 				this.Movement();
 			else
@@ -161,8 +158,8 @@ public class RunnerPlayerController : MonoBehaviour {
 
 		isGameOver();
 		
-		// -1 keeps the screen from sleeping during play.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from sleeping during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}	
 	
 	 
@@ -261,8 +258,6 @@ public class RunnerPlayerController : MonoBehaviour {
 	 
 	public   virtual   void  Movement() {	
 		
-		bool @is = true;
-			
 			Vector3 Move = new Vector3();
 			
 			Vector3 moveLeft = -this.transform.right;
@@ -297,25 +292,25 @@ public class RunnerPlayerController : MonoBehaviour {
 			// -X, -Z, +X or +Z, depending on the active turn.
 			Dir2.x = Input.acceleration.x*40;
 					
-				if(Bounce.firstTurn == @is)
+				if(Bounce.firstTurn)
 				{
 					gameObject.rigidbody.AddForce((Dir2.x) * -1, 0, 0);
 					
 				}
 				
-				if(Bounce.secondTurn == @is)
+				if(Bounce.secondTurn)
 				{
 					gameObject.rigidbody.AddForce(0, 0, (Dir2.x) * -1);
 					
 				}
 				
-				if(Bounce.thirdTurn == @is)
+				if(Bounce.thirdTurn)
 				{
 					gameObject.rigidbody.AddForce(Dir2.x, 0, 0);
 					
 				}
 				
-				if(Bounce.fourthTurn == @is)
+				if(Bounce.fourthTurn)
 				{
 					gameObject.rigidbody.AddForce(0, 0, Dir2.x);
 					

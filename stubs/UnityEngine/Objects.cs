@@ -72,8 +72,6 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) { return components.Find(c => type.IsInstanceOfType(c)); }
 
-		public Component GetComponent(string type) { return components.Find(c => c.GetType().Name == type); }
-
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 
 		public void SendMessage(string methodName, object value)
@@ -95,7 +93,7 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public bool CompareTag(string tag) { return gameObject.tag == tag; }
 
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
+		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
