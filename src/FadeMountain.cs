@@ -14,7 +14,7 @@ public class FadeMountain : MonoBehaviour
     {
         startColor = renderer.material.GetColor("_TintColor");
         // Same tint at alpha 0, so the mountain starts hidden.
-        endColor = new Color(startColor.r, startColor.g, startColor.b, (Single)0f);
+        endColor = new Color(startColor.r, startColor.g, startColor.b, 0f);
         renderer.material.SetColor("_TintColor", endColor);
     }
 
@@ -26,11 +26,11 @@ public class FadeMountain : MonoBehaviour
 
     public virtual IEnumerator FadeIn()
     {
-        fadeTimer = (Single)0f;
+        fadeTimer = 0f;
         // At 1.75 s, t = 1.75 / 3.5 = 0.5, halfway to startColor.
         while (fadeTimer < 3.5f)
         {
-            renderer.material.SetColor("_TintColor", Color.Lerp(endColor, startColor, fadeTimer / (Single)3.5f));
+            renderer.material.SetColor("_TintColor", Color.Lerp(endColor, startColor, fadeTimer / 3.5f));
             yield return null;
             fadeTimer += UnityEngine.Time.deltaTime;
         }

@@ -14,15 +14,15 @@ public class ObstacleSpawner : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        Obstacle_Position00.x = (Single)(-5.886849);
-        Obstacle_Position00.y = (Single)0.025f;
-        Obstacle_Position00.z = (Single)31.1172f;
-        Obstacle_Position01.x = (Single)(-6.64565);
-        Obstacle_Position01.y = (Single)0.025f;
-        Obstacle_Position01.z = (Single)31;
-        Obstacle_Position02.x = (Single)(-8.114076);
-        Obstacle_Position02.y = (Single)0.025f;
-        Obstacle_Position02.z = (Single)31.00115f;
+        Obstacle_Position00.x = -5.886849f;
+        Obstacle_Position00.y = 0.025f;
+        Obstacle_Position00.z = 31.1172f;
+        Obstacle_Position01.x = -6.64565f;
+        Obstacle_Position01.y = 0.025f;
+        Obstacle_Position01.z = 31;
+        Obstacle_Position02.x = -8.114076f;
+        Obstacle_Position02.y = 0.025f;
+        Obstacle_Position02.z = 31.00115f;
     }
 
     public virtual void OnTriggerEnter(Collider other)

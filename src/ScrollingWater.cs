@@ -9,6 +9,6 @@ public class ScrollingWater : MonoBehaviour
     {
         // With WaterSpeed 0.5, the V offset reaches 5 after 10 s. It is never wrapped.
         var offset = UnityEngine.Time.time * WaterSpeed;
-        renderer.material.mainTextureOffset = new Vector2((Single)0f, offset);
+        renderer.material.mainTextureOffset = new Vector2(0f, offset);
     }
 }

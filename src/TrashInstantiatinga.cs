@@ -36,27 +36,27 @@ public class TrashInstantiatinga : MonoBehaviour
             // spawnPosition for the pieces laid after the first wait.
             characterPosition.z -= 3;
             characterPosition.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            characterPosition.y = (Single)(-0.1f);
+            characterPosition.y = -0.1f;
             // Each later point is 0.2 further back in z with a fresh x. From a z of 50, the trail
             // runs 46.8, 46.6, 46.4, 46.2, 46.0.
             lastPositionc = characterPosition;
             lastPositionc.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            lastPositionc.z -= (Single)0.2;
+            lastPositionc.z -= 0.2f;
             this.firstPositionc = lastPositionc;
             this.firstPositionc.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            this.firstPositionc.z -= (Single)0.2f;
+            this.firstPositionc.z -= 0.2f;
             this.secondPositionc = this.firstPositionc;
             this.secondPositionc.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            this.secondPositionc.z -= (Single)0.2;
+            this.secondPositionc.z -= 0.2f;
             this.thirdPositionc = this.secondPositionc;
             this.thirdPositionc.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            this.thirdPositionc.z -= (Single)0.2;
+            this.thirdPositionc.z -= 0.2f;
             this.fourthPositionc = this.thirdPositionc;
             this.fourthPositionc.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            this.fourthPositionc.z -= (Single)0.2;
+            this.fourthPositionc.z -= 0.2f;
             fifthPositionc = this.fourthPositionc;
             fifthPositionc.x = UnityEngine.Random.Range(-13.34139f, -13.08073f);
-            fifthPositionc.z -= (Single)0.2;
+            fifthPositionc.z -= 0.2f;
             // Seven 0.2 s waits spread the spawns over 1.4 s. The positions are fields, so a
             // second trigger during that time moves the remaining pieces to its own points.
             Vector3 spawnPosition = characterPosition;

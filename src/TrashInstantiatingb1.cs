@@ -28,7 +28,7 @@ public class TrashInstantiatingb1 : MonoBehaviour
 
     public virtual void Start()
     {
-        time = (Single)0.3f;
+        time = 0.3f;
     }
 
     public virtual void Update()
@@ -46,9 +46,9 @@ public class TrashInstantiatingb1 : MonoBehaviour
         {
             // The offset applies to the position Update cached this frame. The first piece spawns
             // at once, 1.4 back in z at a fixed x.
-            characterPositionc.z -= 1.4000000f;
-            characterPositionc.x = (Single)(-13.11026);
-            characterPositionc.y = (Single)(-0.1f);
+            characterPositionc.z -= 1.4f;
+            characterPositionc.x = -13.11026f;
+            characterPositionc.y = -0.1f;
             // The index runs from 1 to _trash.Length - 1, so element 0 is never spawned.
             UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPositionc, Quaternion.identity);
             // The int overload excludes 3, giving 1 or 2. spawnChoice is a field that another
@@ -61,29 +61,29 @@ public class TrashInstantiatingb1 : MonoBehaviour
                 // 96.5 and 96.2.
                 this.lastPosition1 = characterPositionc;
                 this.lastPosition1.x = UnityEngine.Random.Range(-12.97f, -12.9f);
-                this.lastPosition1.z -= 0.300000012f;
+                this.lastPosition1.z -= 0.3f;
                 yield return new WaitForSeconds(time);
                 var lastPosition1 = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], this.lastPosition1, Quaternion.identity) as GameObject;
                 // Every later point is fixed here, before the waits, so the trail no longer
                 // follows the character.
                 this.firstPosition = lastPosition1.transform.position;
                 this.firstPosition.x = UnityEngine.Random.Range(-12.9f, -12.8f);
-                this.firstPosition.z -= 0.300000012f;
+                this.firstPosition.z -= 0.3f;
                 this.secondPosition = this.firstPosition;
                 this.secondPosition.x = UnityEngine.Random.Range(-12.8f, -12.7f);
-                this.secondPosition.z -= 0.300000012f;
+                this.secondPosition.z -= 0.3f;
                 this.thirdPosition = this.secondPosition;
                 this.thirdPosition.x = UnityEngine.Random.Range(-12.6f, -12.7f);
-                this.thirdPosition.z -= 0.300000012f;
+                this.thirdPosition.z -= 0.3f;
                 this.fourthPosition = this.thirdPosition;
                 this.fourthPosition.x = UnityEngine.Random.Range(-12.6f, -12.7f);
-                this.fourthPosition.z -= 0.400000006f;
+                this.fourthPosition.z -= 0.4f;
                 this.fifthPosition = this.fourthPosition;
                 this.fifthPosition.x = UnityEngine.Random.Range(-12.6f, -12.7f);
                 this.fifthPosition.z -= 0.5f;
                 this.sixthPosition = this.fifthPosition;
                 this.sixthPosition.x = UnityEngine.Random.Range(-12.6f, -12.7f);
-                this.sixthPosition.z -= 0.300000012f;
+                this.sixthPosition.z -= 0.3f;
                 // Seven 0.3 s waits mean the choice-2 trail takes 2.1 s and lays eight pieces,
                 // counting the first.
                 yield return new WaitForSeconds(time);
@@ -106,27 +106,27 @@ public class TrashInstantiatingb1 : MonoBehaviour
                 // waits, 1.8 s in all.
                 lastPositionc = characterPositionc;
                 lastPositionc.x = UnityEngine.Random.Range(-13.3f, -13.4f);
-                lastPositionc.z -= 0.300000012f;
+                lastPositionc.z -= 0.3f;
                 yield return new WaitForSeconds(time);
                 var lastPositionObject = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], lastPositionc, Quaternion.identity) as GameObject;
                 this.firstPositionc = lastPositionc;
                 this.firstPositionc.x = UnityEngine.Random.Range(-13.4f, -13.5f);
-                this.firstPositionc.z -= 0.300000012f;
+                this.firstPositionc.z -= 0.3f;
                 this.secondPositionc = this.firstPositionc;
                 this.secondPositionc.x = UnityEngine.Random.Range(-13.5f, -13.6f);
-                this.secondPositionc.z -= 0.300000012f;
+                this.secondPositionc.z -= 0.3f;
                 this.thirdPositionc = this.secondPositionc;
                 this.thirdPositionc.x = UnityEngine.Random.Range(-13.54f, -13.64f);
-                this.thirdPositionc.z -= 0.300000012f;
+                this.thirdPositionc.z -= 0.3f;
                 this.fourthPositionc = this.thirdPositionc;
                 this.fourthPositionc.x = UnityEngine.Random.Range(-13.54f, -13.64f);
-                this.fourthPositionc.z -= 0.300000012f;
+                this.fourthPositionc.z -= 0.3f;
                 this.fifthPositionc = this.fourthPositionc;
                 this.fifthPositionc.x = UnityEngine.Random.Range(-13.54f, -13.64f);
-                this.fifthPositionc.z -= 0.300000012f;
+                this.fifthPositionc.z -= 0.3f;
                 sixthPositionc = this.fifthPositionc;
                 sixthPositionc.x = UnityEngine.Random.Range(-13.54f, -13.64f);
-                sixthPositionc.z -= 0.300000012f;
+                sixthPositionc.z -= 0.3f;
                 yield return new WaitForSeconds(time);
                 var firstPositionc = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], this.firstPositionc, Quaternion.identity) as GameObject;
                 yield return new WaitForSeconds(time);

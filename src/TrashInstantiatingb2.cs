@@ -27,7 +27,7 @@ public class TrashInstantiatingb2 : MonoBehaviour
 
     public virtual void Start()
     {
-        time = (Single)0.2f;
+        time = 0.2f;
     }
 
     public virtual void Update()
@@ -45,9 +45,9 @@ public class TrashInstantiatingb2 : MonoBehaviour
         {
             // This mirrors TrashInstantiatingb1 with z increasing. The first piece spawns at once,
             // 1.1 ahead in z at x 9.7919, from the position Update cached this frame.
-            characterPositionc.z += 1.10000f;
-            characterPositionc.x = (Single)9.7919;
-            characterPositionc.y = (Single)(-0.1f);
+            characterPositionc.z += 1.1f;
+            characterPositionc.x = 9.7919f;
+            characterPositionc.y = -0.1f;
             // Element 0 of _trash is never chosen, since the index runs from 1 to Length - 1.
             UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], characterPositionc, Quaternion.identity);
             // This is 1 or 2, as the int overload excludes 3. It is a field that another trigger
@@ -59,29 +59,29 @@ public class TrashInstantiatingb2 : MonoBehaviour
                 // pieces land at 101.1, then 101.4, 101.7, 102.0, 102.3, 102.7, 103.2 and 103.5.
                 this.lastPosition1 = characterPositionc;
                 this.lastPosition1.x = UnityEngine.Random.Range(9.79f, 10f);
-                this.lastPosition1.z += 0.300000012f;
+                this.lastPosition1.z += 0.3f;
                 yield return new WaitForSeconds(time);
                 var lastPosition1 = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], this.lastPosition1, Quaternion.identity) as GameObject;
                 // Every later point is fixed here, before the waits, so the trail does not follow
                 // the character afterwards.
                 this.firstPosition = lastPosition1.transform.position;
                 this.firstPosition.x = UnityEngine.Random.Range(10f, 10.14f);
-                this.firstPosition.z += 0.300000012f;
+                this.firstPosition.z += 0.3f;
                 this.secondPosition = this.firstPosition;
                 this.secondPosition.x = UnityEngine.Random.Range(10.19f, 10.34f);
-                this.secondPosition.z += 0.300000012f;
+                this.secondPosition.z += 0.3f;
                 this.thirdPosition = this.secondPosition;
                 this.thirdPosition.x = UnityEngine.Random.Range(10.19f, 10.34f);
-                this.thirdPosition.z += 0.300000012f;
+                this.thirdPosition.z += 0.3f;
                 this.fourthPosition = this.thirdPosition;
                 this.fourthPosition.x = UnityEngine.Random.Range(10.19f, 10.34f);
-                this.fourthPosition.z += 0.400000006f;
+                this.fourthPosition.z += 0.4f;
                 this.fifthPosition = this.fourthPosition;
                 this.fifthPosition.x = UnityEngine.Random.Range(10.19f, 10.34f);
                 this.fifthPosition.z += 0.5f;
                 this.sixthPosition = this.fifthPosition;
                 this.sixthPosition.x = UnityEngine.Random.Range(10.19f, 10.34f);
-                this.sixthPosition.z += 0.300000012f;
+                this.sixthPosition.z += 0.3f;
                 // Seven 0.2 s waits mean this trail takes 1.4 s and lays eight pieces, counting
                 // the first.
                 yield return new WaitForSeconds(time);
@@ -104,27 +104,27 @@ public class TrashInstantiatingb2 : MonoBehaviour
                 // all.
                 lastPositionc = characterPositionc;
                 lastPositionc.x = UnityEngine.Random.Range(9.5f, 9.52f);
-                lastPositionc.z += 0.300000012f;
+                lastPositionc.z += 0.3f;
                 yield return new WaitForSeconds(time);
                 var lastPositionObject = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], lastPositionc, Quaternion.identity) as GameObject;
                 this.firstPositionc = lastPositionc;
                 this.firstPositionc.x = UnityEngine.Random.Range(9.47f, 9.52f);
-                this.firstPositionc.z += 0.300000012f;
+                this.firstPositionc.z += 0.3f;
                 this.secondPositionc = this.firstPositionc;
                 this.secondPositionc.x = UnityEngine.Random.Range(9.37f, 9.52f);
-                this.secondPositionc.z += 0.300000012f;
+                this.secondPositionc.z += 0.3f;
                 this.thirdPositionc = this.secondPositionc;
                 this.thirdPositionc.x = UnityEngine.Random.Range(9.37f, 9.52f);
-                this.thirdPositionc.z += 0.300000012f;
+                this.thirdPositionc.z += 0.3f;
                 this.fourthPositionc = this.thirdPositionc;
                 this.fourthPositionc.x = UnityEngine.Random.Range(9.37f, 9.52f);
-                this.fourthPositionc.z += 0.300000012f;
+                this.fourthPositionc.z += 0.3f;
                 this.fifthPositionc = this.fourthPositionc;
                 this.fifthPositionc.x = UnityEngine.Random.Range(9.37f, 9.52f);
-                this.fifthPositionc.z += 0.300000012f;
+                this.fifthPositionc.z += 0.3f;
                 sixthPositionc = this.fifthPositionc;
                 sixthPositionc.x = UnityEngine.Random.Range(9.37f, 9.52f);
-                sixthPositionc.z += 0.300000012f;
+                sixthPositionc.z += 0.3f;
                 yield return new WaitForSeconds(time);
                 var firstPositionc = UnityEngine.Object.Instantiate(_trash[UnityEngine.Random.Range(1, _trash.Length)], this.firstPositionc, Quaternion.identity) as GameObject;
                 yield return new WaitForSeconds(time);

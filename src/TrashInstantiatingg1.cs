@@ -46,7 +46,7 @@ public class TrashInstantiatingg1 : MonoBehaviour
 			characterPositioncc.z = Random.Range(-14.7f, -14.5f);
 			// Starts 3 units ahead, so for x = 10 the pieces sit at 13, 13.2, and so on up to
 			// 14.2.
-			characterPositioncc.x = characterPosition.x + 03;
+			characterPositioncc.x = characterPosition.x + 3;
 			characterPositioncc.y = -0.1f;
 			lastPosition1 = characterPositioncc;
 			lastPosition1.z = Random.Range(-14.7f, -14.5f);
