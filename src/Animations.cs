@@ -40,7 +40,4 @@ public class Animations : MonoBehaviour{
 	
 
 
-	
-	public virtual void Main (){
-	}
 }

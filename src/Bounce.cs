@@ -94,7 +94,4 @@ public class Bounce : MonoBehaviour{
 		RunnerPlayerController.health -= 1;
 		
 	}
-	
-	public virtual void Main (){
-	}
 }

@@ -6,6 +6,4 @@ public class CameraClipSettings : MonoBehaviour{
 	
 	public virtual void Update (){
 	}
-	
-	public virtual void Main (){}
 }

@@ -70,7 +70,4 @@ public class EnableSwipe : MonoBehaviour{
 		else
 		numerator = 0;
 	}
-	
-	public virtual void Main (){
-	}
 }

@@ -52,6 +52,4 @@ public class MoveObject : MonoBehaviour{
 			yield return null;
 		}
 	}
-	
-	public virtual void Main (){}
 }

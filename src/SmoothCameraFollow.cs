@@ -21,7 +21,4 @@ public class SmoothCameraFollow : MonoBehaviour{
 			transform.position = Vector3.SmoothDamp(transform.position, newPos, ref _velocity, dampTime);
 		}
 	}
-	
-	public virtual void Main (){
-	}
 }

@@ -66,7 +66,4 @@ public class SoundOffButton : MonoBehaviour{
 		else
 		numerator = 0;
 	}
-	
-	public virtual void Main (){
-	}
 }

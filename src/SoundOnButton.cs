@@ -67,7 +67,4 @@ public class SoundOnButton : MonoBehaviour{
 		else
 		numerator = 0;
 	}
-	
-	public virtual void Main (){
-	}
 }

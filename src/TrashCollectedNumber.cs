@@ -10,6 +10,4 @@ public class TrashCollectedNumber : MonoBehaviour{
 		distanceNumber = string.Empty + TrashCollection.trashScore;
 		totalDistance.text = string.Empty + distanceNumber;
 	}
-	
-	public virtual void Main (){}
 }

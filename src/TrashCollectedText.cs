@@ -50,7 +50,4 @@ public class TrashCollectedText : MonoBehaviour{
 		else
 		numerator = 0;
 	}
-	
-	public virtual void Main (){
-	}
 }

@@ -13,6 +13,4 @@ public class TraveledDistancePause : MonoBehaviour{
 		totalDistance.text = string.Empty + distanceNumber;
 		
 	}
-	
-	public virtual void Main (){}
 }

@@ -56,6 +56,4 @@ public class TraveledDistanceText : MonoBehaviour{
 		else
 		numerator = 0;
 	}
-	
-	public virtual void Main (){}
 }

@@ -54,6 +54,4 @@ public class YourLevelText : MonoBehaviour{
 		else
 		numerator = 0;
 	}
-	
-	public virtual void Main (){}
 }
