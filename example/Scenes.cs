@@ -52,7 +52,7 @@ public static class Scenes {
 		player.tag = "Player";
 		player.AddComponent<Animator>();
 		Set(Add(player, typeof(RunnerPlayerController)), "turns", turns);
-		foreach (Type script in new[] { typeof(TrashCollection), typeof(Bounce), typeof(Animations), typeof(Animations1) }.Concat(
+		foreach (Type script in new[] { typeof(TrashCollection), typeof(Bounce), typeof(Animations), typeof(PlayerAnimator) }.Concat(
 				typeof(RunnerPlayerController).Assembly.GetTypes().Where(t => t.Name.StartsWith("TrashInstantiating") || t.Name.StartsWith("ObstacleInstantiating_") || t == typeof(ObstacleSpawner)).OrderBy(t => t.Name))) {
 			Component c = Add(player, script);
 			foreach (var field in new (string, object)[] { ("_trash", trash), ("Obstacles", obstacles), ("Wood", wood), ("Grass", grass), ("WoodNumberOne", log), ("SingleWood", log) })

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Animations1 : MonoBehaviour
+public class PlayerAnimator : MonoBehaviour
 {
     public Animator anim;
     public float health;
