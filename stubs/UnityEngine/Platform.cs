@@ -40,7 +40,7 @@ namespace UnityEngine
 		// A finger goes down at position, or moves there if it is already down.
 		public static void TouchAt(Vector2 position)
 		{
-			Touch t = new Touch { position = position, phase = fingers.Count == 0 ? TouchPhase.Began : TouchPhase.Moved };
+			Touch t = new Touch { position = position, phase = fingers.Count == 0 || fingers[0].phase == TouchPhase.Ended ? TouchPhase.Began : TouchPhase.Moved };
 			if (fingers.Count == 0) fingers.Add(t); else fingers[0] = t;
 		}
 
